@@ -719,6 +719,9 @@ namespace VelleVex
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(0x60020101)]
         public virtual extern void Execute([System.Runtime.InteropServices.InAttribute()] bool bAsync);
+
+        // Events
+        public virtual extern event IAZBusinessServiceCallEvents_OnCompleteCallEventHandler OnCompleteCall;
     }
 
 

@@ -35,5 +35,6 @@ namespace VelleVex
         public virtual extern void Clear();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6007000e)]
         public virtual extern void WriteCDATASection([In, MarshalAs(UnmanagedType.BStr)] string CData);
+        public virtual extern event IAZDataServiceCallEvents_OnCompleteEventHandler OnComplete;
     }
 }

@@ -19,5 +19,13 @@ namespace VelleVex
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60070005)]
         public virtual extern AZBusinessServiceCall NewBusinessServiceCall();
+        public virtual extern event IAZWorkspaceEvents_OnChangeStatusEventHandler OnChangeStatus;
+        public virtual extern event IAZWorkspaceEvents_OnCompleteDataServiceCallEventHandler OnCompleteDataServiceCall;
+        public virtual extern event IAZWorkspaceEvents_OnStatusMessageEventHandler OnStatusMessage;
+        public virtual extern event IAZWorkspaceEvents_OnWarningMessageEventHandler OnWarningMessage;
+        public virtual extern event IAZWorkspaceEvents_OnErrorMessageEventHandler OnErrorMessage;
+        public virtual extern event IAZWorkspaceEvents_OnTraceMessageEventHandler OnTraceMessage;
+        public virtual extern event IAZWorkspaceEvents_OnDSUpdateEventEventHandler OnDSUpdateEvent;
+        public virtual extern event IAZWorkspaceEvents_OnKBDialogRequestEventHandler OnKBDialogRequest;
     }
 }

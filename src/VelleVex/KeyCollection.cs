@@ -1,0 +1,9 @@
+namespace VelleVex
+{
+    using System.Runtime.InteropServices;
+
+    [ComImport, Guid("38000102-66B0-497D-8F84-D7113FBDFDA6"), CoClass(typeof(KeyCollectionClass))]
+    public interface KeyCollection : IKeyCollection
+    {
+    }
+}
