@@ -53,7 +53,12 @@ namespace VelleVex
             remove { this.remove_OnKBDialogRequest(value); }
         }
 
-        private void Finalize()
+        ~IAZWorkspaceEvents_EventProvider()
+        {
+            this.Disconnect();
+        }
+
+        private void Disconnect()
         {
             lock (this)
             {
@@ -91,7 +96,12 @@ namespace VelleVex
             remove { this.remove_OnComplete(value); }
         }
 
-        private void Finalize()
+        ~IAZDataServiceCallEvents_EventProvider()
+        {
+            this.Disconnect();
+        }
+
+        private void Disconnect()
         {
             lock (this)
             {
@@ -129,7 +139,12 @@ namespace VelleVex
             remove { this.remove_OnCompleteCall(value); }
         }
 
-        private void Finalize()
+        ~IAZBusinessServiceCallEvents_EventProvider()
+        {
+            this.Disconnect();
+        }
+
+        private void Disconnect()
         {
             lock (this)
             {

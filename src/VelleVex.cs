@@ -502,7 +502,7 @@ namespace VelleVex
 
         public void Dispose()
         {
-            this.Finalize();
+            this.Disconnect();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -602,7 +602,7 @@ namespace VelleVex
 
         public void Dispose()
         {
-            this.Finalize();
+            this.Disconnect();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -702,7 +702,7 @@ namespace VelleVex
 
         public void Dispose()
         {
-            this.Finalize();
+            this.Disconnect();
             System.GC.SuppressFinalize(this);
         }
     }

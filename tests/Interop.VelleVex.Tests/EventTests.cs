@@ -2,6 +2,7 @@ namespace VelleVex.Tests
 {
     using System;
     using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using VelleVex.StandIn;
     using Xunit;
@@ -88,17 +89,44 @@ namespace VelleVex.Tests
         public void DisposedProviderUnadvisesEverySink()
         {
             Workspace workspace = new Workspace();
-            ComEventInterfaceAttribute attribute = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(IAZWorkspaceEvents_Event), typeof(ComEventInterfaceAttribute));
-            IAZWorkspaceEvents_Event provider = (IAZWorkspaceEvents_Event)Activator.CreateInstance(attribute.EventProvider, workspace);
             List<object> received = new List<object>();
-            provider.OnStatusMessage += message => received.Add(message);
-            provider.OnChangeStatus += status => received.Add(status);
 
-            ((IDisposable)provider).Dispose();
+            ((IDisposable)AdvisedProvider(workspace, received)).Dispose();
             workspace.Raise(sink => sink.OnStatusMessage("x"));
             workspace.Connect();
 
             Assert.Empty(received);
+        }
+
+        [Fact]
+        public void CollectedProviderUnadvisesEverySink()
+        {
+            Workspace workspace = new Workspace();
+            List<object> received = new List<object>();
+
+            Advise(workspace, received);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            workspace.Raise(sink => sink.OnStatusMessage("x"));
+
+            Assert.Empty(received);
+        }
+
+        // In a frame of its own, so that nothing holds the provider once it returns.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void Advise(Workspace workspace, List<object> received)
+        {
+            AdvisedProvider(workspace, received);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static IAZWorkspaceEvents_Event AdvisedProvider(Workspace workspace, List<object> received)
+        {
+            ComEventInterfaceAttribute attribute = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(IAZWorkspaceEvents_Event), typeof(ComEventInterfaceAttribute));
+            IAZWorkspaceEvents_Event provider = (IAZWorkspaceEvents_Event)Activator.CreateInstance(attribute.EventProvider, workspace);
+            provider.OnStatusMessage += message => received.Add(message);
+            provider.OnChangeStatus += status => received.Add(status);
+            return provider;
         }
     }
 }
