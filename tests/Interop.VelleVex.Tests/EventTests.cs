@@ -119,7 +119,6 @@ namespace VelleVex.Tests
             AdvisedProvider(workspace, received);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static IAZWorkspaceEvents_Event AdvisedProvider(Workspace workspace, List<object> received)
         {
             ComEventInterfaceAttribute attribute = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(IAZWorkspaceEvents_Event), typeof(ComEventInterfaceAttribute));
