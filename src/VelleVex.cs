@@ -103,11 +103,9 @@ namespace VelleVex
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer tempConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target;
             System.Guid eventGuid = new System.Guid(new byte[] { 0x07, 0x01, 0x00, 0x38, 0xB0, 0x66, 0x7D, 0x49, 0x8F, 0x84, 0xD7, 0x11, 0x3F, 0xBD, 0xFD, 0xA6 });
-            tempConnectionPointContainer.FindConnectionPoint(ref eventGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            tempConnectionPointContainer.FindConnectionPoint(ref eventGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -121,9 +119,7 @@ namespace VelleVex
                 }
 
                 IAZWorkspaceEvents_SinkHelper tempSinkHelper = new IAZWorkspaceEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnChangeStatusDelegate = (IAZWorkspaceEvents_OnChangeStatusEventHandler)System.Delegate.Combine(tempSinkHelper.m_OnChangeStatusDelegate, value);
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -142,7 +138,7 @@ namespace VelleVex
                 while (index < Count)
                 {
                     tempSinkHelper = (IAZWorkspaceEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if ((tempSinkHelper.m_OnChangeStatusDelegate != null) && (tempSinkHelper.m_OnChangeStatusDelegate.Equals((IAZWorkspaceEvents_OnChangeStatusEventHandler)value) == true))
+                    if ((tempSinkHelper.m_OnChangeStatusDelegate != null) && (tempSinkHelper.m_OnChangeStatusDelegate.Equals(value)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -169,9 +165,7 @@ namespace VelleVex
                 }
 
                 IAZWorkspaceEvents_SinkHelper tempSinkHelper = new IAZWorkspaceEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnCompleteDataServiceCallDelegate = (IAZWorkspaceEvents_OnCompleteDataServiceCallEventHandler)System.Delegate.Combine(tempSinkHelper.m_OnCompleteDataServiceCallDelegate, value);
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -190,7 +184,7 @@ namespace VelleVex
                 while (index < Count)
                 {
                     tempSinkHelper = (IAZWorkspaceEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if ((tempSinkHelper.m_OnCompleteDataServiceCallDelegate != null) && (tempSinkHelper.m_OnCompleteDataServiceCallDelegate.Equals((IAZWorkspaceEvents_OnCompleteDataServiceCallEventHandler)value) == true))
+                    if ((tempSinkHelper.m_OnCompleteDataServiceCallDelegate != null) && (tempSinkHelper.m_OnCompleteDataServiceCallDelegate.Equals(value)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -217,9 +211,7 @@ namespace VelleVex
                 }
 
                 IAZWorkspaceEvents_SinkHelper tempSinkHelper = new IAZWorkspaceEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnStatusMessageDelegate = (IAZWorkspaceEvents_OnStatusMessageEventHandler)System.Delegate.Combine(tempSinkHelper.m_OnStatusMessageDelegate, value);
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -238,7 +230,7 @@ namespace VelleVex
                 while (index < Count)
                 {
                     tempSinkHelper = (IAZWorkspaceEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if ((tempSinkHelper.m_OnStatusMessageDelegate != null) && (tempSinkHelper.m_OnStatusMessageDelegate.Equals((IAZWorkspaceEvents_OnStatusMessageEventHandler)value) == true))
+                    if ((tempSinkHelper.m_OnStatusMessageDelegate != null) && (tempSinkHelper.m_OnStatusMessageDelegate.Equals(value)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -265,9 +257,7 @@ namespace VelleVex
                 }
 
                 IAZWorkspaceEvents_SinkHelper tempSinkHelper = new IAZWorkspaceEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnWarningMessageDelegate = (IAZWorkspaceEvents_OnWarningMessageEventHandler)System.Delegate.Combine(tempSinkHelper.m_OnWarningMessageDelegate, value);
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -286,7 +276,7 @@ namespace VelleVex
                 while (index < Count)
                 {
                     tempSinkHelper = (IAZWorkspaceEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if ((tempSinkHelper.m_OnWarningMessageDelegate != null) && (tempSinkHelper.m_OnWarningMessageDelegate.Equals((IAZWorkspaceEvents_OnWarningMessageEventHandler)value) == true))
+                    if ((tempSinkHelper.m_OnWarningMessageDelegate != null) && (tempSinkHelper.m_OnWarningMessageDelegate.Equals(value)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -313,9 +303,7 @@ namespace VelleVex
                 }
 
                 IAZWorkspaceEvents_SinkHelper tempSinkHelper = new IAZWorkspaceEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnErrorMessageDelegate = (IAZWorkspaceEvents_OnErrorMessageEventHandler)System.Delegate.Combine(tempSinkHelper.m_OnErrorMessageDelegate, value);
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -334,7 +322,7 @@ namespace VelleVex
                 while (index < Count)
                 {
                     tempSinkHelper = (IAZWorkspaceEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if ((tempSinkHelper.m_OnErrorMessageDelegate != null) && (tempSinkHelper.m_OnErrorMessageDelegate.Equals((IAZWorkspaceEvents_OnErrorMessageEventHandler)value) == true))
+                    if ((tempSinkHelper.m_OnErrorMessageDelegate != null) && (tempSinkHelper.m_OnErrorMessageDelegate.Equals(value)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -361,9 +349,7 @@ namespace VelleVex
                 }
 
                 IAZWorkspaceEvents_SinkHelper tempSinkHelper = new IAZWorkspaceEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnTraceMessageDelegate = (IAZWorkspaceEvents_OnTraceMessageEventHandler)System.Delegate.Combine(tempSinkHelper.m_OnTraceMessageDelegate, value);
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -382,7 +368,7 @@ namespace VelleVex
                 while (index < Count)
                 {
                     tempSinkHelper = (IAZWorkspaceEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if ((tempSinkHelper.m_OnTraceMessageDelegate != null) && (tempSinkHelper.m_OnTraceMessageDelegate.Equals((IAZWorkspaceEvents_OnTraceMessageEventHandler)value) == true))
+                    if ((tempSinkHelper.m_OnTraceMessageDelegate != null) && (tempSinkHelper.m_OnTraceMessageDelegate.Equals(value)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -409,9 +395,7 @@ namespace VelleVex
                 }
 
                 IAZWorkspaceEvents_SinkHelper tempSinkHelper = new IAZWorkspaceEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnDSUpdateEventDelegate = (IAZWorkspaceEvents_OnDSUpdateEventEventHandler)System.Delegate.Combine(tempSinkHelper.m_OnDSUpdateEventDelegate, value);
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -430,7 +414,7 @@ namespace VelleVex
                 while (index < Count)
                 {
                     tempSinkHelper = (IAZWorkspaceEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if ((tempSinkHelper.m_OnDSUpdateEventDelegate != null) && (tempSinkHelper.m_OnDSUpdateEventDelegate.Equals((IAZWorkspaceEvents_OnDSUpdateEventEventHandler)value) == true))
+                    if ((tempSinkHelper.m_OnDSUpdateEventDelegate != null) && (tempSinkHelper.m_OnDSUpdateEventDelegate.Equals(value)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -457,9 +441,7 @@ namespace VelleVex
                 }
 
                 IAZWorkspaceEvents_SinkHelper tempSinkHelper = new IAZWorkspaceEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnKBDialogRequestDelegate = (IAZWorkspaceEvents_OnKBDialogRequestEventHandler)System.Delegate.Combine(tempSinkHelper.m_OnKBDialogRequestDelegate, value);
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -478,7 +460,7 @@ namespace VelleVex
                 while (index < Count)
                 {
                     tempSinkHelper = (IAZWorkspaceEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if ((tempSinkHelper.m_OnKBDialogRequestDelegate != null) && (tempSinkHelper.m_OnKBDialogRequestDelegate.Equals((IAZWorkspaceEvents_OnKBDialogRequestEventHandler)value) == true))
+                    if ((tempSinkHelper.m_OnKBDialogRequestDelegate != null) && (tempSinkHelper.m_OnKBDialogRequestDelegate.Equals(value)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -539,11 +521,9 @@ namespace VelleVex
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer tempConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target;
             System.Guid eventGuid = new System.Guid(new byte[] { 0x09, 0x01, 0x00, 0x38, 0xB0, 0x66, 0x7D, 0x49, 0x8F, 0x84, 0xD7, 0x11, 0x3F, 0xBD, 0xFD, 0xA6 });
-            tempConnectionPointContainer.FindConnectionPoint(ref eventGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            tempConnectionPointContainer.FindConnectionPoint(ref eventGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -557,9 +537,7 @@ namespace VelleVex
                 }
 
                 IAZDataServiceCallEvents_SinkHelper tempSinkHelper = new IAZDataServiceCallEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnCompleteDelegate = (IAZDataServiceCallEvents_OnCompleteEventHandler)System.Delegate.Combine(tempSinkHelper.m_OnCompleteDelegate, value);
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -578,7 +556,7 @@ namespace VelleVex
                 while (index < Count)
                 {
                     tempSinkHelper = (IAZDataServiceCallEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if ((tempSinkHelper.m_OnCompleteDelegate != null) && (tempSinkHelper.m_OnCompleteDelegate.Equals((IAZDataServiceCallEvents_OnCompleteEventHandler)value) == true))
+                    if ((tempSinkHelper.m_OnCompleteDelegate != null) && (tempSinkHelper.m_OnCompleteDelegate.Equals(value)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -639,11 +617,9 @@ namespace VelleVex
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer tempConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target;
             System.Guid eventGuid = new System.Guid(new byte[] { 0x0B, 0x01, 0x00, 0x38, 0xB0, 0x66, 0x7D, 0x49, 0x8F, 0x84, 0xD7, 0x11, 0x3F, 0xBD, 0xFD, 0xA6 });
-            tempConnectionPointContainer.FindConnectionPoint(ref eventGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            tempConnectionPointContainer.FindConnectionPoint(ref eventGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -657,9 +633,7 @@ namespace VelleVex
                 }
 
                 IAZBusinessServiceCallEvents_SinkHelper tempSinkHelper = new IAZBusinessServiceCallEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnCompleteCallDelegate = (IAZBusinessServiceCallEvents_OnCompleteCallEventHandler)System.Delegate.Combine(tempSinkHelper.m_OnCompleteCallDelegate, value);
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -678,7 +652,7 @@ namespace VelleVex
                 while (index < Count)
                 {
                     tempSinkHelper = (IAZBusinessServiceCallEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if ((tempSinkHelper.m_OnCompleteCallDelegate != null) && (tempSinkHelper.m_OnCompleteCallDelegate.Equals((IAZBusinessServiceCallEvents_OnCompleteCallEventHandler)value) == true))
+                    if ((tempSinkHelper.m_OnCompleteCallDelegate != null) && (tempSinkHelper.m_OnCompleteCallDelegate.Equals(value)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
