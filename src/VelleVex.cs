@@ -104,7 +104,7 @@ namespace VelleVex
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer tempConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target;
-            System.Guid eventGuid = new System.Guid(new byte[] { 0x07, 0x01, 0x00, 0x38, 0xB0, 0x66, 0x7D, 0x49, 0x8F, 0x84, 0xD7, 0x11, 0x3F, 0xBD, 0xFD, 0xA6 });
+            System.Guid eventGuid = typeof(IAZWorkspaceEvents).GUID;
             tempConnectionPointContainer.FindConnectionPoint(ref eventGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -522,7 +522,7 @@ namespace VelleVex
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer tempConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target;
-            System.Guid eventGuid = new System.Guid(new byte[] { 0x09, 0x01, 0x00, 0x38, 0xB0, 0x66, 0x7D, 0x49, 0x8F, 0x84, 0xD7, 0x11, 0x3F, 0xBD, 0xFD, 0xA6 });
+            System.Guid eventGuid = typeof(IAZDataServiceCallEvents).GUID;
             tempConnectionPointContainer.FindConnectionPoint(ref eventGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -618,7 +618,7 @@ namespace VelleVex
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer tempConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target;
-            System.Guid eventGuid = new System.Guid(new byte[] { 0x0B, 0x01, 0x00, 0x38, 0xB0, 0x66, 0x7D, 0x49, 0x8F, 0x84, 0xD7, 0x11, 0x3F, 0xBD, 0xFD, 0xA6 });
+            System.Guid eventGuid = typeof(IAZBusinessServiceCallEvents).GUID;
             tempConnectionPointContainer.FindConnectionPoint(ref eventGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
